@@ -1,0 +1,16 @@
+// Stand-in for the Moxa watchdog library (mxwdg): no device, each call is written to stderr.
+#include <stdio.h>
+
+long mxwdg_open(long time) {
+    fprintf(stderr, "mxwdg_open(%ld)\n", time);
+    return 3;
+}
+
+int mxwdg_refresh(long fd) {
+    fprintf(stderr, "mxwdg_refresh(%ld)\n", fd);
+    return 0;
+}
+
+void mxwdg_close(long fd) {
+    fprintf(stderr, "mxwdg_close(%ld)\n", fd);
+}
