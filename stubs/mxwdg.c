@@ -1,9 +1,10 @@
-// Stand-in for the Moxa watchdog library (mxwdg): no device, each call is written to stderr.
+// Stand-in for the Moxa watchdog library (mxwdg): no device, each call is written to stderr; MXWDG_ABSENT=1 makes open fail.
 #include <stdio.h>
+#include <stdlib.h>
 
 long mxwdg_open(long time) {
     fprintf(stderr, "mxwdg_open(%ld)\n", time);
-    return 3;
+    return getenv("MXWDG_ABSENT") ? -1 : 3;
 }
 
 int mxwdg_refresh(long fd) {

@@ -35,7 +35,7 @@ internal class Program {
     public static bool Open(long time) {
         _fd = mxwdg_open(time);
 
-        return true;
+        return _fd >= 0;
     }
 
     public static void Close() {
